@@ -1,6 +1,6 @@
 #!/bin/bash
 dotnet build -o out -v q || exit
-w=http://mobile.melnemex.example u="page: $w" p=0 f=0
+w=https://mobile.melnemex.example u="page: $w" p=0 f=0
 t()
 {
 	s=$(echo $($run dotnet out/App.dll; echo $?))

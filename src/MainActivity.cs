@@ -27,13 +27,13 @@ namespace MelneMex
             ConnectivityManager cm = ((ConnectivityManager)base.GetSystemService(ConnectivityService));
             NetworkInfo activeNetwork = cm.ActiveNetworkInfo;
             bool isConnected = activeNetwork != null && activeNetwork.IsConnected;
-            bool isWiFi = activeNetwork != null && activeNetwork.Type == ConnectivityType.Wifi;
+            bool isWiFi = isConnected && activeNetwork.Type == ConnectivityType.Wifi;
             if (isWiFi || isConnected)
             {
                 web_view = FindViewById<WebView>(Resource.Id.webView);
                 web_view.Settings.JavaScriptEnabled = true;
                 web_view.SetWebViewClient(new HelloWebViewClient());
-                web_view.LoadUrl("http://mobile.melnemex.example");
+                web_view.LoadUrl("https://mobile.melnemex.example");
             }
             else
             {
@@ -57,7 +57,7 @@ namespace MelneMex
         {
             if (keyCode == Keycode.Back && this.web_view != null && this.web_view.CanGoBack())
             {
-                web_view.LoadUrl("http://mobile.melnemex.example/Mobile/Index");
+                web_view.LoadUrl("https://mobile.melnemex.example/Mobile/Index");
                 DateTime now = DateTime.Now;
                 if ((now - lastPressTime).TotalMilliseconds <= doublePressInterval_ms)
                 {
